@@ -78,7 +78,7 @@ namespace VGM_Player
 			}
 		}
 
-		private string GetTime(uint Time)
+		internal static string GetTime(uint Time)
 		{
 			// This assumes 44100 samples per second. For example, 2,705,000 samples is 61 s and
 			// shows as "1:01". Minutes are not capped at 59.
@@ -156,12 +156,17 @@ namespace VGM_Player
 						CurrentPlayer.Reverb = reverbToolStripMenuItem.Checked;
 						CurrentPlayer.AverageSoundOverFrame = averageFraneToolStripMenuItem.Checked;
 						CurrentPlayer.GameGearStereo = gameGearStereoToolStripMenuItem.Checked;
-						// Calling the handlers directly pushes the current menu check states into
+						// Calling the handlers directly pushes the current menu check states and volume into
 						// the new player. At this point CurrentPlayer is non-null, so each
 						// assignment happens.
 						yM2413FMToolStripMenuItem_Click(null, null);
 						sN76489PSGToolStripMenuItem_Click(null, null);
 						loopToolStripMenuItem_Click(null, null);
+						noiseToolStripMenuItem_Click(null, null);
+						toneToolStripMenuItem_Click(null, null);
+						toneToolStripMenuItem1_Click(null, null);
+						toneToolStripMenuItem2_Click(null, null);
+						VolumeSlider_Scroll(null, null);
 					}
 					else
 					{
