@@ -411,6 +411,7 @@ namespace VGM_Player
 
 		private void sN76489PSGToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			CheckOnMono(sender, sN76489PSGToolStripMenuItem);
 			if(CurrentPlayer != null)
 			{
 				CurrentPlayer.PsgEnabled = sN76489PSGToolStripMenuItem.Checked;
@@ -419,10 +420,21 @@ namespace VGM_Player
 
 		private void yM2413FMToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			CheckOnMono(sender, yM2413FMToolStripMenuItem);
 			if(CurrentPlayer != null)
 			{
 				CurrentPlayer.YM2413Enabled = yM2413FMToolStripMenuItem.Checked;
 			}
+		}
+
+		/// <summary>
+		/// Mono doesn't tick an item that has a submenu when it is clicked, as Windows does, so it is
+		/// ticked here. The calls that push the ticks into a new player have no sender and leave it.
+		/// </summary>
+		private static void CheckOnMono(object sender, ToolStripMenuItem Item)
+		{
+			if( sender != null && Type.GetType("Mono.Runtime") != null )
+				Item.Checked = !Item.Checked;
 		}
 
 		private void loopToolStripMenuItem_Click(object sender, EventArgs e)

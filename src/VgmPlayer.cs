@@ -26,9 +26,9 @@ namespace VGM_Player
 
 		public delegate void PlaybackStatusChangedHandler(object sender, PlaybackEventArgs e);
 		/// <summary>
-		/// Raised on a thread of the player's own several times a second while playing, and once more
-		/// when playback stops. It is never raised with the player locked, so a handler that waits on
-		/// the UI thread can't hold up a call from there.
+		/// Raised on a thread of the player's own ten times a second, stopped or playing, so the window
+		/// keeps up with the track and the tag language. It is never raised with the player locked, so
+		/// a handler that waits on the UI thread can't hold up a call from there.
 		/// </summary>
 		public event PlaybackStatusChangedHandler PlaybackStatusChanged;
 
@@ -389,21 +389,15 @@ namespace VGM_Player
 
 		private void ReportStatus()
 		{
-			bool WasPlaying = false;
 			while( true )
 			{
 				Thread.Sleep(100);
 				PlaybackEventArgs Status;
-				bool IsPlaying;
 				lock( this )
-				{
 					Status = new PlaybackEventArgs(Position, CurrentFile.TotalSamples);
-					IsPlaying = Playing;
-				}
 				PlaybackStatusChangedHandler Handler = PlaybackStatusChanged;
-				if( Handler != null && (IsPlaying || WasPlaying) )
+				if( Handler != null )
 					Handler(this, Status);
-				WasPlaying = IsPlaying;
 			}
 		}
 	}
