@@ -287,15 +287,17 @@ namespace VGM_Player
 					// A pull already under way when playback was paused or stopped renders silence,
 					// so the position stays where the user left it.
 					if( Playing && !Paused )
-						RunDueCommands();
-					if( Playing && !Paused )
 					{
-						Psg.Render(out Left, out Right);
-						int FmLevel = Fm.Render();
-						Left += FmLevel;
-						Right += FmLevel;
-						Wait--;
-						Position++;
+						RunDueCommands();
+						if( Playing )
+						{
+							Psg.Render(out Left, out Right);
+							int FmLevel = Fm.Render();
+							Left += FmLevel;
+							Right += FmLevel;
+							Wait--;
+							Position++;
+						}
 					}
 					Samples[i] = (short)Math.Max(short.MinValue, Math.Min(short.MaxValue, Left));
 					Samples[i + 1] = (short)Math.Max(short.MinValue, Math.Min(short.MaxValue, Right));

@@ -226,8 +226,9 @@ namespace VGM_Player
 			return Math.Pow(10, -Attenuation / 20);
 		}
 
-		// Rates count four steps per doubling, plus the key scale. At rate 1 the attack takes 2.8 s
-		// from silence and a decay 19.6 s from 0 to 48 dB; rate 15 attacks at once.
+		// Rates double every four steps, counting the key scale. At rate 1 the attack takes 2.8 s
+		// from silence, closing in by a share of what is left (6.2 time constants take 48 dB to
+		// 0.1 dB), and a decay 19.6 s from 0 to 48 dB; rate 15 attacks at once.
 		private static double AttackStep(int Rate, int KeyScale)
 		{
 			if( Rate == 0 )
