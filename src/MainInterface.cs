@@ -156,8 +156,8 @@ namespace VGM_Player
 						CurrentPlayer.Reverb = reverbToolStripMenuItem.Checked;
 						CurrentPlayer.AverageSoundOverFrame = averageFraneToolStripMenuItem.Checked;
 						CurrentPlayer.GameGearStereo = gameGearStereoToolStripMenuItem.Checked;
-						// Calling the handlers directly pushes the current menu check states and volume into
-						// the new player. At this point CurrentPlayer is non-null, so each
+						// Calling the handlers directly pushes the current menu check states and the
+						// volume into the new player. At this point CurrentPlayer is non-null, so each
 						// assignment happens.
 						yM2413FMToolStripMenuItem_Click(null, null);
 						sN76489PSGToolStripMenuItem_Click(null, null);
