@@ -319,13 +319,13 @@ namespace VGM_Player
 		private void RunCommand()
 		{
 			byte[] Data = CurrentFile.Data;
-			int Command = Pointer < Data.Length ? Data[Pointer] : 0x66;
 			int Length = CommandLength(Data, Pointer);
-			if( Command == 0x66 || Length > Data.Length - Pointer )
+			if( Length > Data.Length - Pointer || Data[Pointer] == 0x66 )
 			{
 				EndOfData();
 				return;
 			}
+			int Command = Data[Pointer];
 			switch( Command )
 			{
 				case 0x4F:
@@ -355,6 +355,9 @@ namespace VGM_Player
 			Pointer += Length;
 		}
 
+		/// <summary>The lengths of the DAC stream commands 0x90-0x95.</summary>
+		private static readonly int[] StreamCommandLengths = { 5, 5, 6, 11, 2, 5 };
+
 		private static int CommandLength(byte[] Data, int At)
 		{
 			if( At >= Data.Length )
@@ -365,7 +368,7 @@ namespace VGM_Player
 			if( Command == 0x68 )
 				return 12;
 			if( Command >= 0x90 && Command <= 0x95 )
-				return new int[] { 5, 5, 6, 11, 2, 5 }[Command - 0x90];
+				return StreamCommandLengths[Command - 0x90];
 			if( Command >= 0xE0 )
 				return 5;
 			if( Command >= 0xC0 )
