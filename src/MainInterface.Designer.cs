@@ -54,10 +54,10 @@ namespace VGM_Player
 			this.loopToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.soundToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.sN76489PSGToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.noiseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toneToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toneToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.channel0ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.channel1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.channel2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.channel3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.gameGearStereoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.averageFraneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -309,10 +309,10 @@ namespace VGM_Player
 			this.sN76489PSGToolStripMenuItem.CheckOnClick = true;
 			this.sN76489PSGToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.sN76489PSGToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.noiseToolStripMenuItem,
-            this.toneToolStripMenuItem,
-            this.toneToolStripMenuItem1,
-            this.toneToolStripMenuItem2,
+            this.channel0ToolStripMenuItem,
+            this.channel1ToolStripMenuItem,
+            this.channel2ToolStripMenuItem,
+            this.channel3ToolStripMenuItem,
             this.toolStripSeparator1,
             this.gameGearStereoToolStripMenuItem,
             this.averageFraneToolStripMenuItem});
@@ -321,54 +321,54 @@ namespace VGM_Player
 			this.sN76489PSGToolStripMenuItem.Text = "&SN76489 (PSG)";
 			this.sN76489PSGToolStripMenuItem.Click += new System.EventHandler(this.sN76489PSGToolStripMenuItem_Click);
 			// 
-			// noiseToolStripMenuItem
+			// channel0ToolStripMenuItem
 			// 
-			this.noiseToolStripMenuItem.Checked = true;
-			this.noiseToolStripMenuItem.CheckOnClick = true;
-			this.noiseToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.noiseToolStripMenuItem.Name = "noiseToolStripMenuItem";
-			this.noiseToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
+			this.channel0ToolStripMenuItem.Checked = true;
+			this.channel0ToolStripMenuItem.CheckOnClick = true;
+			this.channel0ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.channel0ToolStripMenuItem.Name = "channel0ToolStripMenuItem";
+			this.channel0ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
             | System.Windows.Forms.Keys.ShiftKey)));
-			this.noiseToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
-			this.noiseToolStripMenuItem.Text = "&0: Tone";
-			this.noiseToolStripMenuItem.Click += new System.EventHandler(this.noiseToolStripMenuItem_Click);
+			this.channel0ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
+			this.channel0ToolStripMenuItem.Text = "&0: Tone";
+			this.channel0ToolStripMenuItem.Click += new System.EventHandler(this.channel0ToolStripMenuItem_Click);
 			// 
-			// toneToolStripMenuItem
+			// channel1ToolStripMenuItem
 			// 
-			this.toneToolStripMenuItem.Checked = true;
-			this.toneToolStripMenuItem.CheckOnClick = true;
-			this.toneToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.toneToolStripMenuItem.Name = "toneToolStripMenuItem";
-			this.toneToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
+			this.channel1ToolStripMenuItem.Checked = true;
+			this.channel1ToolStripMenuItem.CheckOnClick = true;
+			this.channel1ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.channel1ToolStripMenuItem.Name = "channel1ToolStripMenuItem";
+			this.channel1ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
             | System.Windows.Forms.Keys.LButton)));
-			this.toneToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
-			this.toneToolStripMenuItem.Text = "&1: Tone";
-			this.toneToolStripMenuItem.Click += new System.EventHandler(this.toneToolStripMenuItem_Click);
+			this.channel1ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
+			this.channel1ToolStripMenuItem.Text = "&1: Tone";
+			this.channel1ToolStripMenuItem.Click += new System.EventHandler(this.channel1ToolStripMenuItem_Click);
 			// 
-			// toneToolStripMenuItem1
+			// channel2ToolStripMenuItem
 			// 
-			this.toneToolStripMenuItem1.Checked = true;
-			this.toneToolStripMenuItem1.CheckOnClick = true;
-			this.toneToolStripMenuItem1.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.toneToolStripMenuItem1.Name = "toneToolStripMenuItem1";
-			this.toneToolStripMenuItem1.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
+			this.channel2ToolStripMenuItem.Checked = true;
+			this.channel2ToolStripMenuItem.CheckOnClick = true;
+			this.channel2ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.channel2ToolStripMenuItem.Name = "channel2ToolStripMenuItem";
+			this.channel2ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
             | System.Windows.Forms.Keys.RButton)));
-			this.toneToolStripMenuItem1.Size = new System.Drawing.Size(179, 22);
-			this.toneToolStripMenuItem1.Text = "&2: Tone";
-			this.toneToolStripMenuItem1.Click += new System.EventHandler(this.toneToolStripMenuItem1_Click);
+			this.channel2ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
+			this.channel2ToolStripMenuItem.Text = "&2: Tone";
+			this.channel2ToolStripMenuItem.Click += new System.EventHandler(this.channel2ToolStripMenuItem_Click);
 			// 
-			// toneToolStripMenuItem2
+			// channel3ToolStripMenuItem
 			// 
-			this.toneToolStripMenuItem2.Checked = true;
-			this.toneToolStripMenuItem2.CheckOnClick = true;
-			this.toneToolStripMenuItem2.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.toneToolStripMenuItem2.Name = "toneToolStripMenuItem2";
-			this.toneToolStripMenuItem2.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
+			this.channel3ToolStripMenuItem.Checked = true;
+			this.channel3ToolStripMenuItem.CheckOnClick = true;
+			this.channel3ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.channel3ToolStripMenuItem.Name = "channel3ToolStripMenuItem";
+			this.channel3ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
             | System.Windows.Forms.Keys.LButton)
             | System.Windows.Forms.Keys.RButton)));
-			this.toneToolStripMenuItem2.Size = new System.Drawing.Size(179, 22);
-			this.toneToolStripMenuItem2.Text = "&3: Noise";
-			this.toneToolStripMenuItem2.Click += new System.EventHandler(this.toneToolStripMenuItem2_Click);
+			this.channel3ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
+			this.channel3ToolStripMenuItem.Text = "&3: Noise";
+			this.channel3ToolStripMenuItem.Click += new System.EventHandler(this.channel3ToolStripMenuItem_Click);
 			// 
 			// toolStripSeparator1
 			// 
@@ -649,10 +649,10 @@ namespace VGM_Player
 		private System.Windows.Forms.MenuStrip PlayerMenu;
 		private System.Windows.Forms.ToolStripMenuItem soundToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem sN76489PSGToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem noiseToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem toneToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem toneToolStripMenuItem1;
-		private System.Windows.Forms.ToolStripMenuItem toneToolStripMenuItem2;
+		private System.Windows.Forms.ToolStripMenuItem channel0ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem channel1ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem channel2ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem channel3ToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 		public System.Windows.Forms.ToolStripMenuItem gameGearStereoToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem reverbToolStripMenuItem;

@@ -162,10 +162,10 @@ namespace VGM_Player
 						yM2413FMToolStripMenuItem_Click(null, null);
 						sN76489PSGToolStripMenuItem_Click(null, null);
 						loopToolStripMenuItem_Click(null, null);
-						noiseToolStripMenuItem_Click(null, null);
-						toneToolStripMenuItem_Click(null, null);
-						toneToolStripMenuItem1_Click(null, null);
-						toneToolStripMenuItem2_Click(null, null);
+						channel0ToolStripMenuItem_Click(null, null);
+						channel1ToolStripMenuItem_Click(null, null);
+						channel2ToolStripMenuItem_Click(null, null);
+						channel3ToolStripMenuItem_Click(null, null);
 						VolumeSlider_Scroll(null, null);
 					}
 					else
@@ -347,35 +347,35 @@ namespace VGM_Player
 			AboutDlg.ShowDialog(this);
 		}
 
-		private void noiseToolStripMenuItem_Click(object sender, EventArgs e)
+		private void channel0ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if(CurrentPlayer != null)
 			{
-				CurrentPlayer.Channel0Enabled = noiseToolStripMenuItem.Checked;
+				CurrentPlayer.Channel0Enabled = channel0ToolStripMenuItem.Checked;
 			}
 		}
 
-		private void toneToolStripMenuItem_Click(object sender, EventArgs e)
+		private void channel1ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if(CurrentPlayer != null)
 			{
-				CurrentPlayer.Channel1Enabled = toneToolStripMenuItem.Checked;
+				CurrentPlayer.Channel1Enabled = channel1ToolStripMenuItem.Checked;
 			}
 		}
 
-		private void toneToolStripMenuItem1_Click(object sender, EventArgs e)
+		private void channel2ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if(CurrentPlayer != null)
 			{
-				CurrentPlayer.Channel2Enabled = toneToolStripMenuItem1.Checked;
+				CurrentPlayer.Channel2Enabled = channel2ToolStripMenuItem.Checked;
 			}
 		}
 
-		private void toneToolStripMenuItem2_Click(object sender, EventArgs e)
+		private void channel3ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if(CurrentPlayer != null)
 			{
-				CurrentPlayer.Channel3Enabled = toneToolStripMenuItem2.Checked;
+				CurrentPlayer.Channel3Enabled = channel3ToolStripMenuItem.Checked;
 			}
 		}
 
