@@ -60,7 +60,7 @@ namespace VGM_Player
 			this.channel3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.gameGearStereoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.averageFraneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.averageFrameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.yM2413FMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.StereoOpll = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
@@ -315,7 +315,7 @@ namespace VGM_Player
             this.channel3ToolStripMenuItem,
             this.toolStripSeparator1,
             this.gameGearStereoToolStripMenuItem,
-            this.averageFraneToolStripMenuItem});
+            this.averageFrameToolStripMenuItem});
 			this.sN76489PSGToolStripMenuItem.Name = "sN76489PSGToolStripMenuItem";
 			this.sN76489PSGToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
 			this.sN76489PSGToolStripMenuItem.Text = "&SN76489 (PSG)";
@@ -385,15 +385,15 @@ namespace VGM_Player
 			this.gameGearStereoToolStripMenuItem.Text = "Game Gear &Stereo";
 			this.gameGearStereoToolStripMenuItem.Click += new System.EventHandler(this.gameGearStereoToolStripMenuItem_Click);
 			// 
-			// averageFraneToolStripMenuItem
+			// averageFrameToolStripMenuItem
 			// 
-			this.averageFraneToolStripMenuItem.Checked = true;
-			this.averageFraneToolStripMenuItem.CheckOnClick = true;
-			this.averageFraneToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.averageFraneToolStripMenuItem.Name = "averageFraneToolStripMenuItem";
-			this.averageFraneToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
-			this.averageFraneToolStripMenuItem.Text = "Average Over Sample";
-			this.averageFraneToolStripMenuItem.Click += new System.EventHandler(this.averageFraneToolStripMenuItem_Click);
+			this.averageFrameToolStripMenuItem.Checked = true;
+			this.averageFrameToolStripMenuItem.CheckOnClick = true;
+			this.averageFrameToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.averageFrameToolStripMenuItem.Name = "averageFrameToolStripMenuItem";
+			this.averageFrameToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
+			this.averageFrameToolStripMenuItem.Text = "Average Over Sample";
+			this.averageFrameToolStripMenuItem.Click += new System.EventHandler(this.averageFrameToolStripMenuItem_Click);
 			// 
 			// yM2413FMToolStripMenuItem
 			// 
@@ -677,7 +677,7 @@ namespace VGM_Player
 		private System.Windows.Forms.ToolStripMenuItem nextToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
 		private System.Windows.Forms.ToolStripComboBox LanguageFavour;
-		private System.Windows.Forms.ToolStripMenuItem averageFraneToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem averageFrameToolStripMenuItem;
 		private System.Windows.Forms.ColumnHeader TrackLength;
 		private System.Windows.Forms.ColumnHeader TrackRipper;
 		private System.Windows.Forms.ToolStrip ControlToolstrip;

@@ -154,7 +154,7 @@ namespace VGM_Player
 						CurrentPlayer = new VgmPlayer( Playlist, Program.FMOD_System );
 						CurrentPlayer.PlaybackStatusChanged += new VgmPlayer.PlaybackStatusChangedHandler(CurrentPlayer_PlaybackStatusChanged);
 						CurrentPlayer.Reverb = reverbToolStripMenuItem.Checked;
-						CurrentPlayer.AverageSoundOverFrame = averageFraneToolStripMenuItem.Checked;
+						CurrentPlayer.AverageSoundOverFrame = averageFrameToolStripMenuItem.Checked;
 						CurrentPlayer.GameGearStereo = gameGearStereoToolStripMenuItem.Checked;
 						// Calling the handlers directly pushes the current menu check states and the
 						// volume into the new player. At this point CurrentPlayer is non-null, so each
@@ -325,11 +325,11 @@ namespace VGM_Player
 			UpdatePlaylistView();
 		}
 
-		private void averageFraneToolStripMenuItem_Click(object sender, EventArgs e)
+		private void averageFrameToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if(CurrentPlayer != null)
 			{
-				CurrentPlayer.AverageSoundOverFrame = averageFraneToolStripMenuItem.Checked;
+				CurrentPlayer.AverageSoundOverFrame = averageFrameToolStripMenuItem.Checked;
 			}
 		}
 
