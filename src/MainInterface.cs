@@ -60,7 +60,7 @@ namespace VGM_Player
 								TrackingBar.Value = NewValue;
 						}
 					}
-					VGM_Player.VgmFile CurrentFile = CurrentPlayer.GetVGMFile();
+					VgmFile CurrentFile = CurrentPlayer.GetVGMFile();
 					// ToolStrip labels treat a single '&' as a mnemonic prefix, so it is doubled
 					// to show a literal ampersand.
 					CurrentTrackName.Text = (CurrentFile.Game + " - " + CurrentFile.Track + " (" + CurrentFile.Author + ")").Replace("&", "&&");
@@ -69,7 +69,7 @@ namespace VGM_Player
 					yM2413FMToolStripMenuItem.Enabled = CurrentPlayer.HasYM2413;
 					// Dividing by 100 turns a percent value into the fraction that the "P" format
 					// expects. For example, 12.5 becomes 0.125 and shows as "12.50 %".
-					cPUUsageToolStripMenuItem.Text = "CPU Usage: " + ((float)(CurrentPlayer.CpuUsage/100.0f)).ToString("P");
+					cPUUsageToolStripMenuItem.Text = "CPU Usage: " + (CurrentPlayer.CpuUsage/100.0f).ToString("P");
 				}
 			}
 			catch
@@ -236,13 +236,13 @@ namespace VGM_Player
 			PlaylistEditor.Items.Clear();
 			foreach(VgmFile vgm in Playlist)
 			{
-				ListViewItem NewItem = new ListViewItem(vgm.Track.ToString());
-				NewItem.SubItems.Add(vgm.Author.ToString());
-				NewItem.SubItems.Add(vgm.Game.ToString());
-				NewItem.SubItems.Add(vgm.System.ToString());
-				NewItem.SubItems.Add(vgm.Length.ToString());
-				NewItem.SubItems.Add(vgm.DateReleased.ToString());
-				NewItem.SubItems.Add(vgm.Ripper.ToString());
+				ListViewItem NewItem = new ListViewItem(vgm.Track);
+				NewItem.SubItems.Add(vgm.Author);
+				NewItem.SubItems.Add(vgm.Game);
+				NewItem.SubItems.Add(vgm.System);
+				NewItem.SubItems.Add(vgm.Length);
+				NewItem.SubItems.Add(vgm.DateReleased);
+				NewItem.SubItems.Add(vgm.Ripper);
 				NewItem.SubItems.Add(vgm.VgmVersionNumber.ToString("F2"));
 				NewItem.SubItems.Add(vgm.Notes.Replace('\n', ' '));
 				PlaylistEditor.Items.Add(NewItem);
