@@ -327,8 +327,7 @@ namespace VGM_Player
 			this.channel0ToolStripMenuItem.CheckOnClick = true;
 			this.channel0ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.channel0ToolStripMenuItem.Name = "channel0ToolStripMenuItem";
-			this.channel0ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
-            | System.Windows.Forms.Keys.ShiftKey)));
+			this.channel0ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D0)));
 			this.channel0ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
 			this.channel0ToolStripMenuItem.Text = "&0: Tone";
 			this.channel0ToolStripMenuItem.Click += new System.EventHandler(this.channel0ToolStripMenuItem_Click);
@@ -339,8 +338,7 @@ namespace VGM_Player
 			this.channel1ToolStripMenuItem.CheckOnClick = true;
 			this.channel1ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.channel1ToolStripMenuItem.Name = "channel1ToolStripMenuItem";
-			this.channel1ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
-            | System.Windows.Forms.Keys.LButton)));
+			this.channel1ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.PageUp)));
 			this.channel1ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
 			this.channel1ToolStripMenuItem.Text = "&1: Tone";
 			this.channel1ToolStripMenuItem.Click += new System.EventHandler(this.channel1ToolStripMenuItem_Click);
@@ -351,8 +349,7 @@ namespace VGM_Player
 			this.channel2ToolStripMenuItem.CheckOnClick = true;
 			this.channel2ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.channel2ToolStripMenuItem.Name = "channel2ToolStripMenuItem";
-			this.channel2ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
-            | System.Windows.Forms.Keys.RButton)));
+			this.channel2ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.PageDown)));
 			this.channel2ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
 			this.channel2ToolStripMenuItem.Text = "&2: Tone";
 			this.channel2ToolStripMenuItem.Click += new System.EventHandler(this.channel2ToolStripMenuItem_Click);
@@ -363,9 +360,7 @@ namespace VGM_Player
 			this.channel3ToolStripMenuItem.CheckOnClick = true;
 			this.channel3ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.channel3ToolStripMenuItem.Name = "channel3ToolStripMenuItem";
-			this.channel3ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
-            | System.Windows.Forms.Keys.LButton)
-            | System.Windows.Forms.Keys.RButton)));
+			this.channel3ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.End)));
 			this.channel3ToolStripMenuItem.Size = new System.Drawing.Size(179, 22);
 			this.channel3ToolStripMenuItem.Text = "&3: Noise";
 			this.channel3ToolStripMenuItem.Click += new System.EventHandler(this.channel3ToolStripMenuItem_Click);
